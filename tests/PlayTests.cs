@@ -47,7 +47,9 @@ public class PlayTests : SceneTest {
 		AssertScale(1.41f, 1.6f, 0.5f);
 		Engine.Frame(0.5f);
 		AssertScale(1.82f, 2.2f, 0);
-		Engine.Frame(1);
+		Engine.Frame(0.25f);
+		AssertScale(1.615f, 1.9f, 0.25f);
+		Engine.Frame(0.75f);
 		AssertScale(1, 1, 1);
 	}
 }
