@@ -160,7 +160,7 @@ public class AllGUI : MonoBehaviour {
 		}
 		if (this.gameObject.name == "tilt")
 		{
-			PlayerPrefs.SetString("isGravity","ture");
+			PlayerPrefs.SetString("isGravity","true");
 		}
 		if (this.gameObject.name == "touch")
 		{

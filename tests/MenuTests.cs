@@ -66,7 +66,7 @@ public class MenuTests : SceneTest {
 		Click("Level1");
 		Assert.Equal(1, PlayerPrefs.GetInt("level", 0));
 		Click("tilt");
-		Assert.NotEqual("false", PlayerPrefs.GetString("isGravity"));
+		Assert.Equal("true", PlayerPrefs.GetString("isGravity"));
 		Click("touch");
 		Assert.Equal("false", PlayerPrefs.GetString("isGravity"));
 	}
