@@ -86,13 +86,13 @@ public class AllGUI : MonoBehaviour {
 		}
 		if(this.gameObject.name=="GameCenter"){
 			// EscapeURL encodes the spaces, '?' and '!' so they do not break the query string.
-			Application.OpenURL ("https://twitter.com/intent/tweet" +
+			Application.OpenURL (TWITTER_ADDRESS +
 			                     "?text=" + WWW.EscapeURL ("Let's play Who Am I? Christmas Edition. Get it FREE for phones and tablets!  https://app.example/whoami")+
 			                     "&lang=" + WWW.EscapeURL(TWEET_LANGUAGE));
 
 		}
 		if(this.gameObject.name=="GameCenter2"){
-			Application.OpenURL ("https://twitter.com/intent/tweet" +
+			Application.OpenURL (TWITTER_ADDRESS +
 			                     "?text=" + WWW.EscapeURL ("Let's play Who Am I? Christmas Edition. Get it FREE for phones and tablets!  https://app.example/whoami")+
 			                     "&lang=" + WWW.EscapeURL(TWEET_LANGUAGE));
 		}
