@@ -20,8 +20,8 @@ public class GameCardGame : MonoBehaviour {
 
 	void Start () {
 
-		// -1 keeps the screen from dimming or sleeping during the game.
-		Screen.sleepTimeout = -1;
+		// Keeps the screen from dimming or sleeping during the game.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 	
 	void Update () {
